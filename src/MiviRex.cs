@@ -8,7 +8,7 @@ public class MiviRex : BaseUnityPlugin
 {
     private void Awake()
     {
-        new Harmony("janus.myco.modjoin").PatchAll(typeof(MiviRex));
+        new Harmony("janus.myco.modjoin").CreateClassProcessor(typeof(MiviRex)).Patch();
         // Also run now, since the postfix fires only on later InitializeConfig calls.
         Allow();
     }
